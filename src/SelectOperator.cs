@@ -40,13 +40,12 @@ public class SelectOperator : MonoBehaviour
             // Matching is by GameObject name, so operators need distinct names to be told apart.
             if (allOperators[i].name == this.gameObject.name)
             {
-                // Each pass overwrites this object's sprite, so the final sprite comes from the
-                // last operator in the array.
-                this.gameObject.GetComponent<Image>().sprite = defaultImage;
+                // The clicked operator shows defaultImage and every other operatorSelectedImage.
+                allOperators[i].GetComponent<Image>().sprite = defaultImage;
                 allOperators[i].transform.GetChild(0).gameObject.SetActive(false);
             } 
             else {
-                this.gameObject.GetComponent<Image>().sprite = operatorSelectedImage;
+                allOperators[i].GetComponent<Image>().sprite = operatorSelectedImage;
                 allOperators[i].transform.GetChild(0).gameObject.SetActive(true);
             }
         }

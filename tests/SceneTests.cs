@@ -56,6 +56,8 @@ public class SceneTests
         scene.Frame("click 1");
         Assert.Equal(0, GameController.OperatorSelectedColmn);
         Assert.Equal(new[] { false, true, true, true }, Markers());
+        Assert.Equal(new[] { "default", "selected", "selected", "selected" },
+            scene.operators.Select(o => o.GetComponent<UnityEngine.UI.Image>().sprite.name));
     }
 
     bool[] Markers()
