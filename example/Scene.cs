@@ -14,11 +14,11 @@ public class Scene
 
     readonly List<GameObject> objects = new List<GameObject>();
     readonly GameObject hoverButton;
-    public readonly InputField[] inputs = new InputField[3];
+    readonly InputField[] inputs = new InputField[3];
     public readonly Text[] labels = new Text[3];
     public readonly Button button;
     public readonly GameObject[] operators = new GameObject[4];
-    public CheckNumberRanges beads;
+    CheckNumberRanges beads;
 
     public Scene()
     {
@@ -86,11 +86,11 @@ public class Scene
                 break;
             case "hover":
                 hoverButton.GetComponent<IPointerEnterHandler>().OnPointerEnter(new PointerEventData());
-                shown = () => "button sprite: " + button.image.sprite?.name;
+                shown = ButtonSprite;
                 break;
             case "leave":
                 hoverButton.GetComponent<IPointerExitHandler>().OnPointerExit(new PointerEventData());
-                shown = () => "button sprite: " + button.image.sprite?.name;
+                shown = ButtonSprite;
                 break;
             case "click":
                 GameObject clicked = operators[int.Parse(words[1]) - 1];
@@ -128,6 +128,11 @@ public class Scene
     public string Labels()
     {
         return "labels: " + string.Join(", ", Colours.Select((colour, i) => $"{colour} '{labels[i].text}'"));
+    }
+
+    string ButtonSprite()
+    {
+        return "button sprite: " + button.image.sprite?.name;
     }
 
     string Operators()
