@@ -13,7 +13,6 @@ public class Scene
     static readonly string[] Colours = { "green", "red", "blue" };
 
     readonly List<GameObject> objects = new List<GameObject>();
-    readonly GameObject hoverButton;
     readonly InputField[] inputs = new InputField[3];
     public readonly Text[] labels = new Text[3];
     public readonly Button button;
@@ -29,7 +28,7 @@ public class Scene
             labels[i] = Serialize(names, Colours[i] + "Text", Add(Colours[i] + "Text").AddComponent<Text>());
         }
 
-        hoverButton = Add("Button");
+        GameObject hoverButton = Add("Button");
         hoverButton.AddComponent<Image>();
         button = hoverButton.AddComponent<Button>();
         DetectMouse mouse = hoverButton.AddComponent<DetectMouse>();
@@ -85,11 +84,11 @@ public class Scene
                 shown = Labels;
                 break;
             case "hover":
-                hoverButton.GetComponent<IPointerEnterHandler>().OnPointerEnter(new PointerEventData());
+                button.gameObject.GetComponent<IPointerEnterHandler>().OnPointerEnter(new PointerEventData());
                 shown = ButtonSprite;
                 break;
             case "leave":
-                hoverButton.GetComponent<IPointerExitHandler>().OnPointerExit(new PointerEventData());
+                button.gameObject.GetComponent<IPointerExitHandler>().OnPointerExit(new PointerEventData());
                 shown = ButtonSprite;
                 break;
             case "click":
