@@ -34,7 +34,7 @@ public class CheckNumberRanges
     /// <summary>
     /// TotalBead returns this field, while the constructor and probabilities use TOTAL_BEAD.
     /// </summary>
-    private static float totalBeads = 10000;
+    private static float totalBeads = TOTAL_BEAD;
      
     /// <summary>
     /// white amount of beads is not calling from the manager so it is
@@ -76,8 +76,7 @@ public class CheckNumberRanges
     public float createNumbers()
     {
         // Random.value can return both 0 and 1.
-        float num = Random.value;
-        return num;
+        return Random.value;
     }
 
     /// <summary>
@@ -89,10 +88,10 @@ public class CheckNumberRanges
         // Splits 0 to 1 into back-to-back slices in the order white, red, green, blue. For the
         // example counts the boundaries fall at 0.965, 0.985, 0.995 and 1.0.
         float startRange = 0;        
-        float endWhiteRange = startRange + WhiteProbability; //endWhiteRange
-        float endRedRange = endWhiteRange + RedProbability; //endRedRange
-        float endGreenRange = endRedRange + GreenProbability; //endGreenRange
-        float endBlueRange = endGreenRange + BlueProbability; //endBlueRange
+        float endWhiteRange = startRange + WhiteProbability;
+        float endRedRange = endWhiteRange + RedProbability;
+        float endGreenRange = endRedRange + GreenProbability;
+        float endBlueRange = endGreenRange + BlueProbability;
 
         // Each slice includes its start and excludes its end, except blue, which includes its end
         // so a draw of exactly 1 still counts. A number outside every slice increments nothing.
