@@ -208,7 +208,7 @@ public class CheckNumberRanges
     }
 
     /// <summary>
-    /// RedTowardPaddle colored bead in the range.
+    /// Red colored bead in the range.
     /// </summary>
     public int RedTowardPaddle
     {
@@ -288,7 +288,7 @@ public class CheckNumberRanges
     }
 
     /// <summary>
-    /// Greenw color bead probability.
+    /// Green color bead probability.
     /// </summary>
     public float GreenProbability
     {
